@@ -1,0 +1,4 @@
+//the moment in the game that an ad event is tied to (AdEvents.gameEvent)
+public enum GameState
+{
+}

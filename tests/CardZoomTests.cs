@@ -1,0 +1,71 @@
+using UnityEngine;
+using Xunit;
+
+// Jobs 12 and 17: the card zoom on an album page, and the data types.
+public class CardZoomTests : SceneTest
+{
+    static readonly Vector3 target = new Vector3(0f, 550f, 0f);
+    static readonly Vector3 home = new Vector3(0f, 0f, 0f);
+
+    [Fact]
+    public void CardShowZoomsWithTheBlockerAndCardHideBringsItBack()
+    {
+        Open("3");
+        viewCard card = Find("1").GetComponent<viewCard>();
+        card.cardShow();
+        Program.Frames(100);
+        Assert.Equal(target, card.transform.localPosition);
+        Assert.Equal(5f, card.transform.localScale.x);
+        Assert.True(Find("Blocker").activeSelf);
+
+        card.cardHide();
+        Program.Frames(100);
+        Assert.Equal(home, card.transform.localPosition);
+        Assert.Equal(1f, card.transform.localScale.x);
+        Assert.False(Find("Blocker").activeSelf);
+    }
+
+    [Fact]
+    public void CardShowIsIgnoredWhileTheAnimationPlays()
+    {
+        Open("3");
+        GameObject card = Find("1");
+        card.GetComponent<Animation>().playAutomatically = true;
+        card.SetActive(false);
+        card.SetActive(true);
+        card.GetComponent<viewCard>().cardShow();
+        Program.Frames(10);
+        Assert.Equal(home, card.transform.localPosition);
+
+        Program.Frames(50);
+        card.GetComponent<viewCard>().cardShow();
+        Program.Frames(10);
+        Assert.NotEqual(home, card.transform.localPosition);
+    }
+
+    [Fact]
+    public void ResetItemsPutsTheCardBackAtOnce()
+    {
+        Open("3");
+        viewCard card = Find("1").GetComponent<viewCard>();
+        card.cardShow();
+        Program.Frames(10);
+        card.resetitems = true;
+        Program.Frames(1);
+        Assert.Equal(home, card.transform.localPosition);
+        Assert.Equal(1f, card.transform.localScale.x);
+        Assert.False(Find("Blocker").activeSelf);
+        Assert.False(card.isSmall);
+    }
+
+    [Fact]
+    public void DataTypesHoldTheirValues()
+    {
+        AdEvents ad = new AdEvents { everyLevel = 3, calls = 2 };
+        lockedCard locked = new GameObject("Locked").AddComponent<lockedCard>();
+        locked.isLocked = true;
+        Assert.Equal(3, ad.everyLevel);
+        Assert.Equal(2, ad.calls);
+        Assert.True(Find("Locked").GetComponent<lockedCard>().isLocked);
+    }
+}
