@@ -40,8 +40,7 @@ public static class Program
             item?.transform.SetAsLastSibling();
             return item != null;
         }
-        int value = 0;
-        if (words.Length < 2 || !words.Skip(2).All(w => int.TryParse(w, out value)))
+        if (words.Length < 2 || !words.Skip(2).All(w => int.TryParse(w, out _)))
             return false;
         object[] args = words.Skip(2).Select(w => (object)int.Parse(w)).ToArray();
         Type[] types = args.Select(a => typeof(int)).ToArray();

@@ -8,7 +8,7 @@ namespace UnityEngine
     public class GameObject
     {
         public string name;
-        public bool activeSelf = true;
+        public bool activeSelf { get; private set; } = true;
         internal readonly List<Component> components = new List<Component>();
 
         public GameObject(string name)

@@ -89,7 +89,7 @@ namespace UnityEngine
         {
             float dx = target.x - current.x, dy = target.y - current.y, dz = target.z - current.z;
             float distance = (float)Math.Sqrt(dx * dx + dy * dy + dz * dz);
-            if (distance <= maxDistanceDelta || distance == 0f)
+            if (distance <= maxDistanceDelta)
                 return target;
             float f = maxDistanceDelta / distance;
             return new Vector3(current.x + dx * f, current.y + dy * f, current.z + dz * f);
