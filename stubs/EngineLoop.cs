@@ -25,8 +25,7 @@ namespace UnityEngine
             now += stepMs;
             Time.time = now / 1000f;
             Time.deltaTime = stepMs / 1000f;
-            List<MonoBehaviour> live = Live();
-            foreach (MonoBehaviour b in live)
+            foreach (MonoBehaviour b in Live())
             {
                 if (!b.started)
                 {
@@ -48,7 +47,7 @@ namespace UnityEngine
             }
         }
 
-        // Started behaviours of the scene's active objects; one first seen here is started first.
+        // The behaviours of the scene's active objects, taken anew for each stage of the frame.
         static List<MonoBehaviour> Live()
         {
             List<MonoBehaviour> live = new List<MonoBehaviour>();
@@ -70,7 +69,7 @@ namespace UnityEngine
         // is logged and the frame goes on.
         static void Call(MonoBehaviour b, string message)
         {
-            if (!b.started || !b.gameObject.activeInHierarchy || !objects.Contains(b.gameObject))
+            if (!b.started || !b.gameObject.activeInHierarchy)
                 return;
             MethodInfo m = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             try
