@@ -23,7 +23,6 @@ namespace UnityEngine
         public static void Step()
         {
             now += stepMs;
-            Time.time = now / 1000f;
             Time.deltaTime = stepMs / 1000f;
             foreach (MonoBehaviour b in Live())
             {
@@ -85,7 +84,6 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
     }
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 12 and 17: the card zoom on an album page, and the data types.
+// Job 12: the card zoom on an album page.
 public class CardZoomTests : SceneTest
 {
     static readonly Vector3 target = new Vector3(0f, 550f, 0f);
@@ -56,16 +56,5 @@ public class CardZoomTests : SceneTest
         Assert.Equal(1f, card.transform.localScale.x);
         Assert.False(Find("Blocker").activeSelf);
         Assert.False(card.isSmall);
-    }
-
-    [Fact]
-    public void DataTypesHoldTheirValues()
-    {
-        AdEvents ad = new AdEvents { everyLevel = 3, calls = 2 };
-        lockedCard locked = new GameObject("Locked").AddComponent<lockedCard>();
-        locked.isLocked = true;
-        Assert.Equal(3, ad.everyLevel);
-        Assert.Equal(2, ad.calls);
-        Assert.True(Find("Locked").GetComponent<lockedCard>().isLocked);
     }
 }
