@@ -75,14 +75,17 @@ public class unlockCard : MonoBehaviour {
 
             if(card1 == 1) {
                 // Cards already earned are shown without the reveal animation.
+                images[0].GetComponent<Image> ().sprite = cards[a1];
                 images[0].GetComponent<Animation>().playAutomatically = false;
 			    images[0].SetActive(true);
             }
             if(card2 == 1) {
+                images[1].GetComponent<Image> ().sprite = cards[a2];
                 images[1].GetComponent<Animation>().playAutomatically = false;
 			    images[1].SetActive(true);
             }
             if(card3 == 1) {
+                images[2].GetComponent<Image> ().sprite = cards[a3];
                 images[2].GetComponent<Animation>().playAutomatically = false;
 			    images[2].SetActive(true);
             }

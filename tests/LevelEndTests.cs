@@ -80,6 +80,8 @@ public class LevelEndTests : SceneTest
         Assert.True(Find("Card1").activeSelf);
         Assert.False(Find("Card2").activeSelf);
         Assert.True(Find("Card3").activeSelf);
+        Assert.Equal("a3", SpriteOf("Card1"));
+        Assert.Equal("a5", SpriteOf("Card3"));
         Assert.False(Find("Card1").GetComponent<Animation>().isPlaying);
     }
 
