@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 4: the album page of a category (scenes 3 to 15).
+// The album page of a category (scenes 3 to 15).
 public class AlbumPageTests : SceneTest
 {
     [Fact]

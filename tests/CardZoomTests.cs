@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 12: the card zoom on an album page.
+// The card zoom on an album page.
 public class CardZoomTests : SceneTest
 {
     static readonly Vector3 target = new Vector3(0f, 550f, 0f);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 7 to 11 and 13: the main menu, its badge, and the level-end card reveal.
+// The main menu, its badge, and the level-end card reveal.
 public class LevelEndTests : SceneTest
 {
     [Fact]

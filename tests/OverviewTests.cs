@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 5, 6 and 14 to 16: the album overview (scene 2) and the way to and from the album pages.
+// The album overview (scene 2) and the way to and from the album pages.
 public class OverviewTests : SceneTest
 {
     // Seen cards (2) count as unlocked but add no star.
