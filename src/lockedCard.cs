@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using UnityEngine;
 //used to access the locked cards and a boolean if they've been locked
 public class lockedCard : MonoBehaviour
