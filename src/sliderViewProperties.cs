@@ -11,23 +11,21 @@ public class sliderViewProperties : MonoBehaviour
 
    public void ZoomIn ()
     {
-        Vector2 a = slider.GetComponent<SliderMenu>().ActiveScale;
-        float b = a.x;
-        if (b <= 7)//7
+        float scale = slider.GetComponent<SliderMenu>().ActiveScale.x;
+        if (scale <= 7)//7
         {
-            b++;
+            scale++;
         }
-        slider.GetComponent<SliderMenu>().ActiveScale = new Vector2(b, b);
+        slider.GetComponent<SliderMenu>().ActiveScale = new Vector2(scale, scale);
     }
 
     public void ZoomOut()
     {
-        Vector2 a = slider.GetComponent<SliderMenu>().ActiveScale;
-        float b = a.x;
-        if (b >= 5)//5
+        float scale = slider.GetComponent<SliderMenu>().ActiveScale.x;
+        if (scale >= 5)//5
         {
-            b--;
+            scale--;
         }
-        slider.GetComponent<SliderMenu>().ActiveScale = new Vector2(b, b);
+        slider.GetComponent<SliderMenu>().ActiveScale = new Vector2(scale, scale);
     }
 }
