@@ -295,7 +295,7 @@ public class newCards : MonoBehaviour
     public void countUnlockedStars()
     {
         numOfCards = 0;
-        for (int i = 0; i <=12; i++)
+        for (int i = 0; i <= unlockedNumStars.Length - 1; i++)
         {
             numOfCards = numOfCards + unlockedNumStars[i];
         }
